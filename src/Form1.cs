@@ -26,9 +26,9 @@ namespace BelreTro
         /// 0.
         /// </summary>
         private static int columnLastSorted = 10;
-        private static PrivateFontCollection normalFont = new PrivateFontCollection();
-        private static PrivateFontCollection semiboldFont = new PrivateFontCollection();
-        private static PrivateFontCollection boldFont = new PrivateFontCollection();
+        private static BundledFontCollection normalFont = new BundledFontCollection();
+        private static BundledFontCollection semiboldFont = new BundledFontCollection();
+        private static BundledFontCollection boldFont = new BundledFontCollection();
 
         private Button addPlateButton;
         private Label choosePlatesLabel;
@@ -100,6 +100,8 @@ namespace BelreTro
         private Button resultsLbutton;
         private Button resultsTbutton;
         private Button results19button;
+        private Button parametersButton;
+        private Button createPDFButton;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -177,6 +179,7 @@ namespace BelreTro
             collapseTableButtonSq.Hide();
             tableSettingsButtonSq.Hide();
             printResultsButton.Hide();
+            createPDFButton.Hide();
             resultsKbutton.Hide();
             resultsLbutton.Hide();
             results19button.Hide();
@@ -254,6 +257,7 @@ namespace BelreTro
                 collapseTableButtonSq.Show();
                 tableSettingsButtonSq.Show();
                 printResultsButton.Show();
+                createPDFButton.Show();
                 resultsKbutton.Show();
                 resultsLbutton.Show();
                 resultsTbutton.Show(); 
@@ -290,6 +294,7 @@ namespace BelreTro
                 collapseTableButtonSq.Hide();
                 tableSettingsButtonSq.Hide();
                 printResultsButton.Hide();
+                createPDFButton.Hide();
                 resultsKbutton.Hide();
                 resultsLbutton.Hide();
                 resultsTbutton.Hide();
@@ -895,6 +900,9 @@ namespace BelreTro
                 resultsDataGridView.Columns[i].Width = textWdith;
                 resultsDataGridView.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
             }
+            // Column 21 is the conclusion tick that Program.openConclusionForm and saveConclusion
+            // read.
+            resultsDataGridView.Columns.Add(new DataGridViewCheckBoxColumn { Name = @"Заключение" });
             // Clearing tableShort first makes collapseResultsTable take its collapsed branch, so
             // the allele table always opens in its short form.
             tableShort = false;
@@ -919,7 +927,9 @@ namespace BelreTro
             foreach (string result in results)
             {
                 var part = result.Split(';');
-                resultsDataGridView.Rows.Add(part);
+                // Control rows carry surplus values (a trailing empty one, or the control verdict
+                // after a sufficient sample); only as many as the table has columns are shown.
+                resultsDataGridView.Rows.Add(part.Take(resultsDataGridView.ColumnCount).ToArray());
                 if (Program.pcrType == 0) {
                     // In the control table, rows are highlighted only when the run is valid and
                     // the sample (not ПКО or ОКО) has optimal or sufficient DNA.
@@ -1398,7 +1408,8 @@ namespace BelreTro
 
         /// <summary>
         /// The first line is the validity text, which loadResults reads back. Each following line
-        /// is one table row with values separated by ';'.
+        /// is one table row with values separated by ';'. The allele table's last column, the
+        /// conclusion tick, is not saved.
         /// </summary>
         private void saveResultsButton_Click(object sender, EventArgs e)
         {
@@ -1422,7 +1433,7 @@ namespace BelreTro
                     foreach (DataGridViewRow ro in resultsDataGridView.Rows)
                     {
                         string resultRow = "";
-                        for (int i = 0; i < ro.Cells.Count - 1; i++) 
+                        for (int i = 0; i < ro.Cells.Count - (Program.pcrType == 0 ? 0 : 1); i++)
                             resultRow = resultRow + ro.Cells[i].Value.ToString() + ";";
                         writer.WriteLine(resultRow);
                     }
@@ -1496,8 +1507,11 @@ namespace BelreTro
                 while (!reader.EndOfStream)
                 {
                     string result = reader.ReadLine();
+                    // A .ccl file goes on with the conclusion form and patients after this line.
+                    if (result == "End of results") break;
                     var part = result.Split(';');
-                    resultsDataGridView.Rows.Add(part);
+                    // Saved rows end with ';', and the empty field after it is no value.
+                    resultsDataGridView.Rows.Add(part.Take(Math.Min(result.EndsWith(";") ? part.Length - 1 : part.Length, resultsDataGridView.ColumnCount)).ToArray());
                     if (Program.pcrType == 0)
                     {
                         if (resultsValidityLabel.Text.Contains(@"Данные пригодны.") && (part[5] == @"Концентрация ДНК достаточна" || part[5] == @"Концентрация ДНК оптимальна") && part[0] != @"ПКО" && part[0] != @"ОКО")
@@ -1767,6 +1781,8 @@ namespace BelreTro
             this.resultsValidityLabel = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.printResultsButton = new System.Windows.Forms.Button();
+            this.parametersButton = new System.Windows.Forms.Button();
+            this.createPDFButton = new System.Windows.Forms.Button();
             this.calculateSolutionButton = new System.Windows.Forms.Button();
             this.minimizeButton = new System.Windows.Forms.Button();
             this.addResultsButton = new System.Windows.Forms.Button();
@@ -2417,6 +2433,8 @@ namespace BelreTro
             this.panel1.BackgroundImage = global::BelreTro.Properties.Resources.results_tab_background;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1.Controls.Add(this.printResultsButton);
+            this.panel1.Controls.Add(this.parametersButton);
+            this.panel1.Controls.Add(this.createPDFButton);
             this.panel1.Controls.Add(this.calculateSolutionButton);
             this.panel1.Controls.Add(this.minimizeButton);
             this.panel1.Controls.Add(this.addResultsButton);
@@ -2443,6 +2461,26 @@ namespace BelreTro
             this.printResultsButton.TabIndex = 18;
             this.printResultsButton.UseVisualStyleBackColor = false;
             this.printResultsButton.Click += new System.EventHandler(this.printSummary_Click);
+            // 
+            // parametersButton
+            // 
+            this.parametersButton.Location = new System.Drawing.Point(6, 6);
+            this.parametersButton.Name = "parametersButton";
+            this.parametersButton.Size = new System.Drawing.Size(90, 28);
+            this.parametersButton.TabIndex = 24;
+            this.parametersButton.Text = "Параметры";
+            this.parametersButton.UseVisualStyleBackColor = true;
+            this.parametersButton.Click += new System.EventHandler(this.parametersButton_Click);
+            // 
+            // createPDFButton
+            // 
+            this.createPDFButton.Location = new System.Drawing.Point(100, 6);
+            this.createPDFButton.Name = "createPDFButton";
+            this.createPDFButton.Size = new System.Drawing.Size(92, 28);
+            this.createPDFButton.TabIndex = 25;
+            this.createPDFButton.Text = "Заключение";
+            this.createPDFButton.UseVisualStyleBackColor = true;
+            this.createPDFButton.Click += new System.EventHandler(this.createPDFButton_Click);
             // 
             // calculateSolutionButton
             // 

@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using PdfSharp.Fonts;
 
 namespace BelreTro
 {
@@ -45,6 +46,13 @@ namespace BelreTro
         public static Dictionary<string, float> QCfamAC = new Dictionary<string, float>();
         public static Dictionary<string, float> TO = new Dictionary<string, float>();
 
+        /// <summary>
+        /// PDFsharp takes its font resolver once, before the first PDF is drawn.
+        /// </summary>
+        static Program()
+        {
+            GlobalFontSettings.FontResolver = new BundledFontResolver();
+        }
 
         /// <summary>
         /// Главная точка входа для приложения.
@@ -1276,7 +1284,7 @@ namespace BelreTro
         }
 
         /// <summary>
-        /// Only in mutation mode. Collects the samples ticked in column 11 and keeps fields already
+        /// Only in mutation mode. Collects the samples ticked in column 21 and keeps fields already
         /// entered for a sample. The selection dialog appears only when more than one sample is
         /// ticked.
         /// </summary>
@@ -1289,7 +1297,7 @@ namespace BelreTro
                 {
                     if (row.Cells[0].Value.ToString() != "ПКО" && row.Cells[0].Value.ToString() != "ОКО")
                     {
-                        DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)row.Cells[11];
+                        DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)row.Cells[21];
                         if (check.Value != null)
                         {
                             if (Convert.ToBoolean(check.Value) == true)
@@ -1336,13 +1344,13 @@ namespace BelreTro
 
         public static void printPDF(string filePath)
         {
+            // saveConclusionForm refreshes patients from the form, so it has to run before
+            // saveConclusion, savePatients and before the PDF is built from patients.
+            saveConclusionForm();
             if (conclForm.saveCclCB.Checked)
             {
                 saveConclusion();
             }
-            // saveConclusionForm refreshes patients from the form, so it has to run before
-            // savePatients and before the PDF is built from patients.
-            saveConclusionForm();
             savePatients();
             conclForm.updateSavedPatients();
 
@@ -1352,7 +1360,7 @@ namespace BelreTro
 
         /// <summary>
         /// File layout: validity text; one line per grid row (every cell but the last, then the
-        /// column-11 tick as true or false); "End of results"; form fields; "End of form"; then
+        /// column-21 tick as true or false); "End of results"; form fields; "End of form"; then
         /// "sample^field|field|…". loadConclusion reads the same markers, so field text must not
         /// contain '^' or '|'.
         /// </summary>
@@ -1366,7 +1374,7 @@ namespace BelreTro
                     string fileLine = "";
                     for (int cellInd = 0; cellInd < row.Cells.Count - 1; cellInd++)
                         fileLine += row.Cells[cellInd].Value.ToString() + ";";
-                    DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)row.Cells[11];
+                    DataGridViewCheckBoxCell check = (DataGridViewCheckBoxCell)row.Cells[21];
                     if (check.Value != null)
                     {
                         if (Convert.ToBoolean(check.Value) == true)
@@ -1441,6 +1449,7 @@ namespace BelreTro
         public static void loadConclusion(string filePath)
         {
             patients.Clear();
+            mainForm.resultsDataGridView.Rows.Clear();
             mainForm.loadResults(filePath);
             using (StreamReader reader = new StreamReader(filePath))
             {

@@ -19,9 +19,9 @@ namespace BelreTro
             page.Orientation = PdfSharp.PageOrientation.Landscape;
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
-            XFont fontProjectInfo = new XFont("Times New Roman", 10, XFontStyle.Bold);
-            XFont fontWellInfo = new XFont("Times New Roman", 8, XFontStyle.Regular);
-            XFont fontHeaders = new XFont("Times New Roman", 8, XFontStyle.Bold);
+            XFont fontProjectInfo = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
+            XFont fontWellInfo = new XFont("Times New Roman", 8, XFontStyleEx.Regular);
+            XFont fontHeaders = new XFont("Times New Roman", 8, XFontStyleEx.Bold);
 
             gfx.DrawString("Дата обсчета результатов исследования: " + DateTime.Now.ToString("d.MM.yyyy"), fontProjectInfo, XBrushes.Black, new XRect(31,30,page.Width/2,(int)(fontHeaders.Height*1.5)), XStringFormats.CenterLeft);
 

@@ -7,8 +7,8 @@ namespace BelreTro
 {
     public partial class resultsTableSettingsForm : Form
     {
-        private static PrivateFontCollection normalFont = new PrivateFontCollection();
-        private static PrivateFontCollection semiboldFont = new PrivateFontCollection();
+        private static BundledFontCollection normalFont = new BundledFontCollection();
+        private static BundledFontCollection semiboldFont = new BundledFontCollection();
         public resultsTableSettingsForm()
         {
             InitializeComponent();
