@@ -18,9 +18,22 @@ using Xunit;
 /// </summary>
 static class App
 {
-    public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
-    private static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+    public static readonly string Dir;
+    private static readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+    private static Form waitingSince;
+    private static DateTime shownAt;
     private static Exception failure;
+
+    /// <summary>
+    /// Started as an exe, the program's base directory ends with a separator, which its paths
+    /// rely on; the test host leaves it off, so it is put back.
+    /// </summary>
+    static App()
+    {
+        var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+        setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
+        Dir = AppDomain.CurrentDomain.BaseDirectory;
+    }
 
     /// <summary>
     /// Runs the program with the user settings it had before when keepSettings is set, else
@@ -49,19 +62,52 @@ static class App
         };
         Application.Idle += start;
         Application.Idle += answerNext;
+        // A dialog nobody answers would block the run: after ten seconds it is closed and the
+        // test fails.
+        var watchdog = new Timer { Interval = 500 };
+        watchdog.Tick += closeUnanswered;
+        watchdog.Start();
         try { typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
-        finally { Application.Idle -= answerNext; }
+        finally
+        {
+            Application.Idle -= answerNext;
+            watchdog.Dispose();
+        }
         if (failure != null)
             ExceptionDispatchInfo.Capture(failure).Throw();
         Assert.Empty(answers);
     }
 
+    /// <summary>
+    /// The answer is taken off the queue before it runs, since it may open the next dialog.
+    /// </summary>
     private static void answerNext(object sender, EventArgs e)
     {
         Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
-        if (answers.Count == 0 || top == null || !top.Visible || !answers.Peek()(top))
+        if (answers.Count == 0 || top == null || !top.Visible || !answers.Peek().Key(top))
             return;
-        answers.Dequeue();
+        Action<Form> answer = answers.Dequeue().Value;
+        try { answer(top); }
+        catch (Exception ex)
+        {
+            failure = failure ?? ex;
+            top.Close();
+        }
+    }
+
+    private static void closeUnanswered(object sender, EventArgs e)
+    {
+        Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+        if (top == null || top is Form1 || top != waitingSince)
+        {
+            waitingSince = top;
+            shownAt = DateTime.Now;
+        }
+        else if (DateTime.Now - shownAt > TimeSpan.FromSeconds(10))
+        {
+            failure = failure ?? new Exception("Unanswered dialog: " + top.GetType().Name + " " + top.Text);
+            top.Close();
+        }
     }
 
     /// <summary>
@@ -69,13 +115,7 @@ static class App
     /// </summary>
     public static void When<T>(Action<T> answer) where T : Form
     {
-        answers.Enqueue(form =>
-        {
-            if (!(form is T)) return false;
-            try { answer((T)form); }
-            catch (Exception ex) { failure = failure ?? ex; form.Close(); }
-            return true;
-        });
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(form => form is T, form => answer((T)form)));
     }
 
     /// <summary>
@@ -83,15 +123,12 @@ static class App
     /// </summary>
     public static void WhenMessage(Action<string> seen)
     {
-        answers.Enqueue(form =>
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(form => form.GetType().Name == "MessageBoxForm", form =>
         {
-            if (form.GetType().Name != "MessageBoxForm") return false;
             string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             form.Close();
-            try { seen(text); }
-            catch (Exception ex) { failure = failure ?? ex; }
-            return true;
-        });
+            seen(text);
+        }));
     }
 
     /// <summary>
@@ -99,14 +136,12 @@ static class App
     /// </summary>
     public static void WhenFile(string path)
     {
-        answers.Enqueue(form =>
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(form => form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", form =>
         {
-            if (form.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
             List<Control> controls = all(form).ToList();
             controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown && box.GetType() == typeof(ComboBox)).Text = path;
             controls.OfType<Button>().Single(button => button.Text == "Save" || button.Text == "Open").PerformClick();
-            return true;
-        });
+        }));
     }
 
     /// <summary>
