@@ -48,6 +48,10 @@ static class App
         // Program's state is static and would otherwise carry over from the previous run.
         Program.pcrType = 0;
         Program.platePath = "";
+        Program.QCroxK = 24;
+        Program.QCfamK = 20;
+        Program.QCfamAC.Clear();
+        Program.TO.Clear();
         answers.Clear();
         failure = null;
 

@@ -26,11 +26,13 @@ static class Plate
     }
 
     /// <summary>
-    /// Opens the file as the open button does and processes it with the parameters as they are.
+    /// Opens the file as the open button does and processes it with the parameters as they are;
+    /// the parameters dialog gives absent ones their starting values.
     /// </summary>
     public static void Process(string path)
     {
         Program.setPlatePath(path);
+        new ParametersForm().Dispose();
         Program.processPlates();
     }
 
