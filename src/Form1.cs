@@ -1590,14 +1590,15 @@ namespace BelreTro
         }
 
         /// <summary>
-        /// panel3's height serves as the state. At 202 px the panel expands to fill the window
-        /// below a 45-px top strip, less 40 px; otherwise it returns to 202 px at the bottom. With
+        /// panel3's top serves as the state. Below the 45-px top strip the panel expands to fill
+        /// the window from there, less 40 px; otherwise it returns to 202 px at the bottom. With
         /// the minimum form height of 779, the restored top is 779 − 202 − 40 = 537, the designer
-        /// position.
+        /// position. The designer height is not the state, since autoscaling to the system font
+        /// may change it.
         /// </summary>
         private void minimizeButton_Click(object sender, EventArgs e)
         {
-            if (panel3.Size.Height == 202)
+            if (panel3.Location.Y != 45)
             {
                 minimizeButton.BackgroundImage = BelreTro.Properties.Resources.button_down;
                 panel3.Location = new Point(0, 45);

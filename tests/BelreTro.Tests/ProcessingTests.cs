@@ -6,23 +6,23 @@ using Xunit;
 
 public class ProcessingTests
 {
-    private static readonly Color green = Color.FromArgb(67, 153, 37);
-    private static readonly Color red = Color.FromArgb(148, 50, 135);
+    public static readonly Color green = Color.FromArgb(67, 153, 37);
+    public static readonly Color red = Color.FromArgb(148, 50, 135);
 
-    private static string[] controlRun = {
+    public static string[] controlRun = {
         "A01;ПКО;19.0;20.0", "A02;ПКО;19.2;20.4", "A03;ОКО;NaN;22.0",
         "B01;S1,1/5;13.1;21.0", "B02;S1,1/20;17.0;21.5",
         "C01;S2,1/5;21.0;21.0", "C02;S2,1/20;24.0;21.5",
         "D01;S3,1/5;18.0;21.0", "D02;S3,1/10;20.0;21.0" };
 
-    private static string[] alleleRun = {
+    public static string[] alleleRun = {
         "A01;ПКО,К;20.0;21.0", "A02;ОКО,К;NaN;22.0",
         "A03;ПКО,L858R;22.0;21.0", "A04;ОКО,L858R;NaN;22.0",
         "A05;ПКО,ex19del;22.5;21.0", "A06;ОКО,ex19del;NaN;22.0",
         "A07;ПКО,T790M;23.0;21.0", "A08;ОКО,T790M;NaN;22.0",
         "B01;P1,К;22.0;21.0", "B02;P1,L858R;25.0;21.0", "B03;P1,ex19del;NaN;21.0", "B04;P1,T790M;31.0;21.0" };
 
-    private static Color resultColour(Form1 form, string sample, string dilution, int column)
+    public static Color resultColour(Form1 form, string sample, string dilution, int column)
     {
         DataGridViewRow row = form.resultsDataGridView.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == sample && (dilution == null || (string)r.Cells[1].Value == dilution));
         return row.Cells[column].Style.ForeColor;
