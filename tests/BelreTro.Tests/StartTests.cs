@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,6 +27,15 @@ public class StartTests
             Assert.Equal(new[] { "Контрольная", "L858R", "ex19del", "T790M" }, App.Get<ListBox>(form, "optionsListBox").Items.Cast<string>());
             Assert.Equal(22, form.resultsDataGridView.ColumnCount);
             Assert.True(App.Get<Button>(form, "createPDFButton").Visible);
+            // The group bands over the header: Контроль over the sample's control columns,
+            // L858R over the next group.
+            CustomDataGrivView grid = form.resultsDataGridView;
+            using (var picture = new Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(picture, new Rectangle(0, 0, grid.Width, grid.Height));
+                Assert.Equal(Color.FromArgb(242, 232, 184), picture.GetPixel(grid.GetCellDisplayRectangle(3, -1, true).X + 5, 5));
+                Assert.Equal(Color.FromArgb(242, 205, 184), picture.GetPixel(grid.GetCellDisplayRectangle(7, -1, true).X + 5, 5));
+            }
 
             App.Click(form, "controlPCRTabButton");
 
