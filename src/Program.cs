@@ -473,7 +473,7 @@ namespace BelreTro
                         else
                         {
                             if (wellsCtsDict[wellName][1] == 0 ^ wellsCtsDict[wellName][3] == 0)
-                                returningResults.Add(string.Format("{0:0.0}", wellsCtsDict[wellName][1]) + " | " + string.Format("{0:0.0}", wellsCtsDict[wellName][3]) + ";-");//CT FAM 1 | CT FAM 2;delta FAM
+                                returningResults.AddRange(new[] { string.Format("{0:0.0}", wellsCtsDict[wellName][1]) + " | " + string.Format("{0:0.0}", wellsCtsDict[wellName][3]), "-" });//CT FAM 1 | CT FAM 2;delta FAM
                             else
                             {
                                 returningResults.Add(string.Format("{0:0.0}", wellsCtsDict[wellName][1]) + " | " + string.Format("{0:0.0}", wellsCtsDict[wellName][3]));//CT FAM 1 | CT FAM 2
@@ -514,9 +514,10 @@ namespace BelreTro
                                         else
                                         {
                                             // For each sample only the row with the smaller value
-                                            // at index 3 is kept, which the one-replicate and
-                                            // both-non-zero layouts fill with the Ct difference to
-                                            // the positive control. Parsing uses the current
+                                            // at index 3 is kept, which every layout fills with
+                                            // the Ct difference to the positive control (the
+                                            // "-" of a pair with one Ct 0 is an element of its
+                                            // own for that reason). Parsing uses the current
                                             // culture, the same as the "{0:0.0}" formatting that
                                             // produced the text.
                                             if (float.Parse(kortC2KDict[sampleName][3]) > float.Parse(returningResults[3]))

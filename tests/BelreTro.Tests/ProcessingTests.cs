@@ -78,7 +78,7 @@ public class ProcessingTests
             Plate.Process(Plate.Csv(
                 "A01;ПКО;20.0;20.0", "A02;ПКО;NaN;20.0", "A03;ОКО;NaN;22.0",
                 "B01;Low,1/5;16.0;21.0", "B02;High,1/5;24.0;21.0", "B03;TooHigh,1/5;24.1;21.0",
-                "C01;Pair,1/5;21.0;21.0", "C02;Pair,1/5;NaN;21.0",
+                "C01;Pair,1/5;21.0;21.0", "C02;Pair,1/5;NaN;21.0", "C03;Pair,1/10;22.0;21.0",
                 "D01;NoDna,1/5;NaN;21.0", "D02;Inhibited,1/5;NaN;NaN", "E01;NoDilution;20.0;21.0"));
             // One replicate without a Ct: the other one is the control's Ct, not half of it.
             Assert.Equal("Прошел", Plate.Row(form, "ПКО")[5]);
@@ -86,7 +86,10 @@ public class ProcessingTests
             Assert.Equal("Концентрация ДНК оптимальна", Plate.Row(form, "Low")[5]);
             Assert.Equal("Концентрация ДНК оптимальна", Plate.Row(form, "High")[5]);
             Assert.Equal("Концентрация ДНК не достаточна", Plate.Row(form, "TooHigh")[5]);
-            Assert.Equal(new[] { "Pair", "1/5", "21.0 | 0.0", "-", "1.0", "Концентрация ДНК оптимальна" }, Plate.Row(form, "Pair"));
+            // Two dilutions of one sufficient sample, one of them a pair with a replicate without
+            // Ct: the smaller difference to the control is the optimal one.
+            Assert.Equal(new[] { "Pair", "1/5", "21.0 | 0.0", "-", "1.0", "Концентрация ДНК оптимальна" }, Plate.Row(form, "Pair", "1/5"));
+            Assert.Equal("Концентрация ДНК достаточна", Plate.Row(form, "Pair", "1/10")[5]);
             Assert.Equal("Нет ДНК человека пригодной для анализа", Plate.Row(form, "NoDna")[5]);
             Assert.Equal("Много ингибиторов ПЦР", Plate.Row(form, "Inhibited")[5]);
             Assert.Equal("Не указано разведение", Plate.Row(form, "NoDilution")[1]);
