@@ -76,19 +76,16 @@ namespace BelreTro
             this.doc1NameTB = new System.Windows.Forms.TextBox();
             this.doc1PosLabel1 = new System.Windows.Forms.Label();
             this.doc1PosTB1 = new System.Windows.Forms.TextBox();
-            this.doc1PosLabel2 = new System.Windows.Forms.Label();
             this.doc1PosTB2 = new System.Windows.Forms.TextBox();
             this.doc2NameLabel = new System.Windows.Forms.Label();
             this.doc2NameTB = new System.Windows.Forms.TextBox();
             this.doc2PosLabel1 = new System.Windows.Forms.Label();
             this.doc2PosTB1 = new System.Windows.Forms.TextBox();
-            this.doc2PosLabel2 = new System.Windows.Forms.Label();
             this.doc2PosTB2 = new System.Windows.Forms.TextBox();
             this.doc3NameLabel = new System.Windows.Forms.Label();
             this.doc3NameTB = new System.Windows.Forms.TextBox();
             this.doc3PosLabel1 = new System.Windows.Forms.Label();
             this.doc3PosTB1 = new System.Windows.Forms.TextBox();
-            this.doc3PosLabel2 = new System.Windows.Forms.Label();
             this.doc3PosTB2 = new System.Windows.Forms.TextBox();
             this.disclaimerLabel = new System.Windows.Forms.Label();
             this.disclaimerTB = new System.Windows.Forms.TextBox();
@@ -488,15 +485,6 @@ namespace BelreTro
             this.doc1PosTB1.Size = new System.Drawing.Size(180, 20);
             this.doc1PosTB1.TabIndex = 47;
             // 
-            // doc1PosLabel2
-            // 
-            this.doc1PosLabel2.AutoSize = true;
-            this.doc1PosLabel2.Location = new System.Drawing.Point(616, 67);
-            this.doc1PosLabel2.Name = "doc1PosLabel2";
-            this.doc1PosLabel2.Size = new System.Drawing.Size(60, 13);
-            this.doc1PosLabel2.TabIndex = 48;
-            this.doc1PosLabel2.Text = "";
-            // 
             // doc1PosTB2
             // 
             this.doc1PosTB2.Location = new System.Drawing.Point(716, 64);
@@ -536,15 +524,6 @@ namespace BelreTro
             this.doc2PosTB1.Size = new System.Drawing.Size(180, 20);
             this.doc2PosTB1.TabIndex = 53;
             // 
-            // doc2PosLabel2
-            // 
-            this.doc2PosLabel2.AutoSize = true;
-            this.doc2PosLabel2.Location = new System.Drawing.Point(616, 153);
-            this.doc2PosLabel2.Name = "doc2PosLabel2";
-            this.doc2PosLabel2.Size = new System.Drawing.Size(60, 13);
-            this.doc2PosLabel2.TabIndex = 54;
-            this.doc2PosLabel2.Text = "";
-            // 
             // doc2PosTB2
             // 
             this.doc2PosTB2.Location = new System.Drawing.Point(716, 150);
@@ -583,15 +562,6 @@ namespace BelreTro
             this.doc3PosTB1.Name = "doc3PosTB1";
             this.doc3PosTB1.Size = new System.Drawing.Size(180, 20);
             this.doc3PosTB1.TabIndex = 59;
-            // 
-            // doc3PosLabel2
-            // 
-            this.doc3PosLabel2.AutoSize = true;
-            this.doc3PosLabel2.Location = new System.Drawing.Point(616, 239);
-            this.doc3PosLabel2.Name = "doc3PosLabel2";
-            this.doc3PosLabel2.Size = new System.Drawing.Size(60, 13);
-            this.doc3PosLabel2.TabIndex = 60;
-            this.doc3PosLabel2.Text = "";
             // 
             // doc3PosTB2
             // 
@@ -701,19 +671,16 @@ namespace BelreTro
             this.Controls.Add(this.doc1NameTB);
             this.Controls.Add(this.doc1PosLabel1);
             this.Controls.Add(this.doc1PosTB1);
-            this.Controls.Add(this.doc1PosLabel2);
             this.Controls.Add(this.doc1PosTB2);
             this.Controls.Add(this.doc2NameLabel);
             this.Controls.Add(this.doc2NameTB);
             this.Controls.Add(this.doc2PosLabel1);
             this.Controls.Add(this.doc2PosTB1);
-            this.Controls.Add(this.doc2PosLabel2);
             this.Controls.Add(this.doc2PosTB2);
             this.Controls.Add(this.doc3NameLabel);
             this.Controls.Add(this.doc3NameTB);
             this.Controls.Add(this.doc3PosLabel1);
             this.Controls.Add(this.doc3PosTB1);
-            this.Controls.Add(this.doc3PosLabel2);
             this.Controls.Add(this.doc3PosTB2);
             this.Controls.Add(this.disclaimerLabel);
             this.Controls.Add(this.disclaimerTB);
@@ -782,19 +749,16 @@ namespace BelreTro
         public System.Windows.Forms.TextBox doc1NameTB;
         private System.Windows.Forms.Label doc1PosLabel1;
         public System.Windows.Forms.TextBox doc1PosTB1;
-        private System.Windows.Forms.Label doc1PosLabel2;
         public System.Windows.Forms.TextBox doc1PosTB2;
         private System.Windows.Forms.Label doc2NameLabel;
         public System.Windows.Forms.TextBox doc2NameTB;
         private System.Windows.Forms.Label doc2PosLabel1;
         public System.Windows.Forms.TextBox doc2PosTB1;
-        private System.Windows.Forms.Label doc2PosLabel2;
         public System.Windows.Forms.TextBox doc2PosTB2;
         private System.Windows.Forms.Label doc3NameLabel;
         public System.Windows.Forms.TextBox doc3NameTB;
         private System.Windows.Forms.Label doc3PosLabel1;
         public System.Windows.Forms.TextBox doc3PosTB1;
-        private System.Windows.Forms.Label doc3PosLabel2;
         public System.Windows.Forms.TextBox doc3PosTB2;
         private System.Windows.Forms.Label disclaimerLabel;
         public System.Windows.Forms.TextBox disclaimerTB;
