@@ -153,7 +153,7 @@ public class PlateTests
     }
 
     [Fact]
-    public void DilutionsTakeFractionsAndRefuseOtherTextWhileTheDialogStaysUsable()
+    public void DilutionsAreAddedAssignedAndRemovedAndOtherTextIsRefused()
     {
         App.Run(form =>
         {
@@ -177,6 +177,16 @@ public class PlateTests
             Assert.StartsWith("Неверный формат!", refused);
             Assert.Equal(new[] { "1:10", "0,2" }, App.Get<ListBox>(form, "optionsListBox").Items.Cast<string>());
             Assert.Equal(new[] { "1:10", "0,2" }, BelreTro.Properties.Settings.Default.SavedSolutions.Cast<string>());
+
+            DataGridView plate = App.Get<DataGridView>(form, "plateLayoutDataGridView");
+            plate.ClearSelection();
+            plate.Rows[4].Cells[7].Selected = true;
+            ListBox options = App.Get<ListBox>(form, "optionsListBox");
+            options.SelectedItem = "1:10";
+            Assert.Equal("1:10", Program.plateLayout["D07"][1]);
+            App.Click(form, "removeOptionButton");
+            Assert.Equal(new[] { "0,2" }, options.Items.Cast<string>());
+            Assert.Equal(new[] { "0,2" }, BelreTro.Properties.Settings.Default.SavedSolutions.Cast<string>());
         });
     }
 
