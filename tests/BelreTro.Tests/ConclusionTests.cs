@@ -69,6 +69,8 @@ public class ConclusionTests
         App.Run(form =>
         {
             App.Click(form, "allelePCRTabButton");
+            // The loaded conclusion replaces the rows of this run, none of them ticked.
+            Plate.Process(Plate.Csv(twoPatients));
             App.When<ConclusionForm>(dialog =>
             {
                 ComboBox saved = App.Get<ComboBox>(dialog, "savedPatientsComboBox");
