@@ -140,7 +140,7 @@ namespace BelreTro
                 {
                     while (!reader.EndOfStream)
                     {
-                        string[] splitLine = reader.ReadLine().Split(',');
+                        string[] splitLine = reader.ReadLine().Split(new[] { ',' }, 3);
                         plateLayout.Add(splitLine[0], new List<string> { splitLine[1], splitLine[2] });
                     }
                 }
@@ -152,8 +152,8 @@ namespace BelreTro
         }
 
         /// <summary>
-        /// Writes the format loadPlatesLayout reads back. Source and type names must not contain
-        /// commas, since the loader splits on them.
+        /// Writes the format loadPlatesLayout reads back. Source names must not contain commas,
+        /// since the loader splits on them; the type is the rest of the line and may ("0,2").
         /// </summary>
         public static void savePlateLayoutToPath(string filePath)
         {
@@ -240,9 +240,9 @@ namespace BelreTro
             return returnDictionary;
         }
         /// <summary>
-        /// Each well's content is "source" or "source,type". Cells the file lacks are cleared, so
-        /// every named cell afterwards has a reading, which processPlates relies on when it indexes
-        /// plateWells.
+        /// Each well's content is "source" or "source,type", the type being all after the first
+        /// comma (a dilution may be "0,2"). Cells the file lacks are cleared, so every named cell
+        /// afterwards has a reading, which processPlates relies on when it indexes plateWells.
         /// </summary>
         public static void setPlatePath(string filePath)
         {
@@ -252,7 +252,7 @@ namespace BelreTro
             foreach (string cellId in plateLayout.Keys) { 
                 if (plateWells.ContainsKey(cellId)) {
                     Well readWell = plateWells[cellId];
-                    string[] wellContent = readWell.content.Split(',');
+                    string[] wellContent = readWell.content.Split(new[] { ',' }, 2);
                     plateLayout[cellId][0] = wellContent[0];
                     if (wellContent.Length > 1)
                         plateLayout[cellId][1] = wellContent[1];
@@ -763,16 +763,14 @@ namespace BelreTro
                 float? delCtroxNOK = null;
                 float? delCtfamNOK = null;
                 float? avgDelCtNOK = null;
+                // Both flags start from the К control results and carry over from type to type,
+                // so after the loop they hold the К outcome combined with every mutation type.
+                passedPRO = passPRO;
+                passedPROK = passOK;
                 // One pass per mutation type appends that type's columns to the positive and
                 // negative control rows.
                 for (byte indSecondPCRTypes = 0; indSecondPCRTypes < secondPCRTypes.Count(); indSecondPCRTypes++)
                 {
-                    // Both flags are reset from the К control results at the start of every type,
-                    // so after the loop they hold the К outcome combined with the last type in
-                    // secondPCRTypes.
-                    passedPRO = passPRO;
-                    passedPROK = passOK;
-
                     if (wellsCtsDict.ContainsKey("ПКО;" + secondPCRTypes[indSecondPCRTypes]))//QC2NOK results
                     {
                         string ctFAMVs = "";

@@ -197,7 +197,14 @@ public class PlateTests
         string path = Path.Combine(App.Dir, "SavedPlateLayoutsControl", name + ".pll");
         App.Run(form =>
         {
-            Program.setPlatePath(App.Data("control.csv"));
+            // A Sample text with a dilution written with a decimal comma keeps all of it.
+            App.WhenFile(Plate.Csv("A01;ПКО;20.0;20.0", "A02;ОКО;NaN;22.0", "B01;S1,0,2;21.0;21.0", "C02;S2,1/20;20.0;21.0"));
+            App.Click(form, "addPlateButton");
+            Assert.Equal("B01|S1|0,2", well(form, 2, 1));
+            App.When<ParametersForm>(dialog => App.Click(dialog, "okButton"));
+            App.Click(form, "processPlatesButton");
+            Assert.Equal(new[] { "S1", "0,2", "21.0", "-", "1.0", "Концентрация ДНК оптимальна" }, Plate.Row(form, "S1"));
+
             App.WhenFile(path);
             App.Click(form, "saveLayoutButton");
             ComboBox layouts = App.Get<ComboBox>(form, "layoutsComboBox");
@@ -208,8 +215,13 @@ public class PlateTests
 
             App.WhenFile(path);
             App.Click(form, "loadLayoutButton");
-            Assert.Equal("B01|S1|1/5", well(form, 2, 1));
+            Assert.Equal("B01|S1|0,2", well(form, 2, 1));
             Assert.Equal(new[] { "S2", "1/20" }, Program.plateLayout["C02"]);
+        });
+        App.Run(form =>
+        {
+            App.Get<ComboBox>(form, "layoutsComboBox").SelectedItem = name;
+            Assert.Equal("B01|S1|0,2", well(form, 2, 1));
         });
     }
 

@@ -67,6 +67,12 @@ public class ProcessingTests
             Assert.Equal(red, resultColour(form, "ПКО", null, 5));
             Assert.Equal("Концентрация ДНК оптимальна", Plate.Row(form, "S1")[5]);
             Assert.NotEqual(Color.FromArgb(255, 244, 191), form.resultsDataGridView.Rows[2].DefaultCellStyle.BackColor);
+
+            // In the allele run a failed L858R control counts, not only the last type's (T790M).
+            App.Click(form, "allelePCRTabButton");
+            Plate.Process(Plate.Csv(alleleRun.Select(well => well == "A03;ПКО,L858R;22.0;21.0" ? "A03;ПКО,L858R;26.0;21.0" : well).ToArray()));
+            Assert.Equal("Не прошел", Plate.Row(form, "ПКО")[9]);
+            Assert.Equal("Данные не пригодны!", App.Get<Label>(form, "resultsValidityLabel").Text);
         });
     }
 
