@@ -46,11 +46,22 @@ namespace BelreTro
 
             foreach (List<string> row in resultsList)
             {
+                // A row that would pass the bottom margin starts a new page, where the rows go on
+                // from the table's top.
+                if (tablePositionY + (rowCount + 1) * cellHeight > page.Height.Point - 30)
+                {
+                    gfx.Dispose();
+                    page = document.AddPage();
+                    page.Orientation = PdfSharp.PageOrientation.Landscape;
+                    gfx = XGraphics.FromPdfPage(page);
+                    rowCount = 0;
+                }
                 // Cells match header columns by index, so each row is read as the sample followed
                 // by the three mutation results.
                 for (int columnNr = 0; columnNr < row.Count(); columnNr++)
                 {
-                    // rowCount starts at 1, so the first data row sits one cell below the header.
+                    // rowCount starts at 1, so the first data row sits one cell below the header;
+                    // on a further page it starts at 0.
                     XRect rect = new XRect(31 + columnNr * columnWidth, tablePositionY + rowCount * cellHeight, columnWidth, cellHeight);
                     gfx.DrawRectangle(new XPen(XColors.Black, 0.5), rect);
                     gfx.DrawString(row[columnNr], fontWellInfo, XBrushes.Black, rect, XStringFormats.Center);

@@ -154,6 +154,8 @@ public class ResultsTests
     public void TheSummaryPdfListsEachSampleWithItsThreeResults()
     {
         string pdf = App.NewFile(".pdf");
+        string longPdf = App.NewFile(".pdf");
+        string results = App.NewFile(".rsa");
         App.Run(form =>
         {
             App.Click(form, "allelePCRTabButton");
@@ -161,10 +163,26 @@ public class ResultsTests
             App.WhenFile(pdf);
             App.WhenDocumentNotOpened();
             App.Click(form, "printResultsButton");
+
+            // Results of several runs added together: 32 samples go on over a second page.
+            App.WhenFile(results);
+            App.Click(form, "saveResultsButton");
+            for (int run = 0; run < 15; run++)
+            {
+                App.WhenFile(results);
+                App.Click(form, "addResultsButton");
+            }
+            App.WhenFile(longPdf);
+            App.WhenDocumentNotOpened();
+            App.Click(form, "printResultsButton");
         });
         string page = App.PdfPages(pdf).Single();
         Assert.Matches(new Regex(@"P1\s+Положительный\s+Отрицательный\s+Отрицательный"), page);
         Assert.Matches(new Regex(@"P2\s+Отрицательный\s+Положительный\s+Отрицательный"), page);
         Assert.DoesNotContain("ПКО", page);
+
+        string[] pages = App.PdfPages(longPdf);
+        Assert.Equal(2, pages.Length);
+        Assert.Equal(32, pages.Sum(text => new Regex(@"P[12]\s+(Положительный|Отрицательный)").Matches(text).Count));
     }
 }
