@@ -771,6 +771,9 @@ namespace BelreTro
                 // negative control rows.
                 for (byte indSecondPCRTypes = 0; indSecondPCRTypes < secondPCRTypes.Count(); indSecondPCRTypes++)
                 {
+                    // Each type's Ct differences start unset, so one that cannot be computed is
+                    // not taken from the previous type.
+                    delCtroxNOK = delCtfamNOK = avgDelCtNOK = null;
                     if (wellsCtsDict.ContainsKey("ПКО;" + secondPCRTypes[indSecondPCRTypes]))//QC2NOK results
                     {
                         string ctFAMVs = "";

@@ -73,6 +73,12 @@ public class ProcessingTests
             Plate.Process(Plate.Csv(alleleRun.Select(well => well == "A03;ПКО,L858R;22.0;21.0" ? "A03;ПКО,L858R;26.0;21.0" : well).ToArray()));
             Assert.Equal("Не прошел", Plate.Row(form, "ПКО")[9]);
             Assert.Equal("Данные не пригодны!", App.Get<Label>(form, "resultsValidityLabel").Text);
+
+            // An ex19del control whose first replicate has no Ct has no difference to the single К
+            // control, and does not take the L858R control's.
+            Plate.Process(Plate.Csv(alleleRun.Select(well => well == "A05;ПКО,ex19del;22.5;21.0" ? "A05;ПКО,ex19del;NaN;21.0" : well).Concat(new[] { "A09;ПКО,ex19del;22.5;21.0" }).ToArray()));
+            Assert.Equal("Не прошел", Plate.Row(form, "ПКО")[14]);
+            Assert.Equal("Данные не пригодны!", App.Get<Label>(form, "resultsValidityLabel").Text);
         });
     }
 
