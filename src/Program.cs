@@ -1463,10 +1463,13 @@ namespace BelreTro
                     string line = reader.ReadLine();
                     if (!shouldSkip)
                     {
-                        // "End of form" is still in form mode when read, so conclusionSave ends
-                        // with that marker line itself.
+                        // "End of form" is still in form mode when read; the marker itself is
+                        // not a form field, since saveConclusion writes it after the fields.
                         if (readingForm)
-                            conclusionSave.Add(line);
+                        {
+                            if (line != "End of form")
+                                conclusionSave.Add(line);
+                        }
                         else
                         {
                             // Every patient line must contain '^': IndexOf returns −1 otherwise,
