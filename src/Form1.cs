@@ -204,12 +204,14 @@ namespace BelreTro
                  Control.DefaultFont, e.Bounds, e.Index,
                  e.State ^ DrawItemState.Selected, e.ForeColor, Color.FromArgb(184, 222, 255));
                 e.DrawBackground();
-                e.Graphics.DrawString(lb.Items[e.Index].ToString(), new Font(boldFont.Families[0], 12, FontStyle.Bold), Brushes.Black, e.Bounds);
+                using (Font font = new Font(boldFont.Families[0], 12, FontStyle.Bold))
+                    e.Graphics.DrawString(lb.Items[e.Index].ToString(), font, Brushes.Black, e.Bounds);
             }
             else
             {
                 e.DrawBackground();
-                e.Graphics.DrawString(lb.Items[e.Index].ToString(), new Font(normalFont.Families[0], 12), Brushes.Black, e.Bounds);
+                using (Font font = new Font(normalFont.Families[0], 12))
+                    e.Graphics.DrawString(lb.Items[e.Index].ToString(), font, Brushes.Black, e.Bounds);
             }
 
             e.DrawFocusRectangle();
@@ -1075,6 +1077,7 @@ namespace BelreTro
                 StringFormat strFormat = new StringFormat();
                 strFormat.Alignment = StringAlignment.Center;
                 strFormat.LineAlignment = StringAlignment.Center;
+                SolidBrush textBrush = new SolidBrush(resultsDataGridView.ColumnHeadersDefaultCellStyle.ForeColor);
 
                 int filedWith1 = 0, dgvRightCoord1 = 0;
                 for (int i = 1; i < 6; i++)
@@ -1096,10 +1099,11 @@ namespace BelreTro
                     filedWith1 = dgvRightCoord1 - textWidth1 - 1;
                 }
                 Rectangle rec1 = new Rectangle(filedWith1, 1, columnWidth1, 23);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(242, 232, 184)), rec1);
+                using (SolidBrush bandBrush = new SolidBrush(Color.FromArgb(242, 232, 184)))
+                    e.Graphics.FillRectangle(bandBrush, rec1);
                 e.Graphics.DrawString(@"Контроль", //Header column name
                     resultsDataGridView.ColumnHeadersDefaultCellStyle.Font,
-                    new SolidBrush(resultsDataGridView.ColumnHeadersDefaultCellStyle.ForeColor),
+                    textBrush,
                     rec1, strFormat);
 
                 int filedWith2 = 0, dgvRightCoord2 = 0;
@@ -1113,10 +1117,11 @@ namespace BelreTro
                     if (cellbounds2.X + cellbounds2.Width > dgvRightCoord2) dgvRightCoord2 = cellbounds2.X + cellbounds2.Width;
                 }
                 Rectangle rec2 = new Rectangle(filedWith2, 1, dgvRightCoord2 - filedWith2 - 1, 23);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(242, 205, 184)), rec2);
+                using (SolidBrush bandBrush = new SolidBrush(Color.FromArgb(242, 205, 184)))
+                    e.Graphics.FillRectangle(bandBrush, rec2);
                 e.Graphics.DrawString(@"L858R", //Header column name
                     resultsDataGridView.ColumnHeadersDefaultCellStyle.Font,
-                    new SolidBrush(resultsDataGridView.ColumnHeadersDefaultCellStyle.ForeColor),
+                    textBrush,
                     rec2, strFormat);
 
                 int filedWith3 = 0, dgvRightCoord3 = 0;
@@ -1130,10 +1135,11 @@ namespace BelreTro
                     if (cellbounds2.X + cellbounds2.Width > dgvRightCoord3) dgvRightCoord3 = cellbounds2.X + cellbounds2.Width;
                 }
                 Rectangle rec3 = new Rectangle(filedWith3, 1, dgvRightCoord3 - filedWith3 - 1, 23);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(197, 196, 242)), rec3);
+                using (SolidBrush bandBrush = new SolidBrush(Color.FromArgb(197, 196, 242)))
+                    e.Graphics.FillRectangle(bandBrush, rec3);
                 e.Graphics.DrawString(@"19del", //Header column name
                     resultsDataGridView.ColumnHeadersDefaultCellStyle.Font,
-                    new SolidBrush(resultsDataGridView.ColumnHeadersDefaultCellStyle.ForeColor),
+                    textBrush,
                     rec3, strFormat);
 
                 int filedWith4 = 0, dgvRightCoord4 = 0;
@@ -1147,11 +1153,13 @@ namespace BelreTro
                     if (cellbounds2.X + cellbounds2.Width > dgvRightCoord4) dgvRightCoord4 = cellbounds2.X + cellbounds2.Width;
                 }
                 Rectangle rec4 = new Rectangle(filedWith4, 1, dgvRightCoord4 - filedWith4 - 1, 23);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(197, 242, 196)), rec4);
+                using (SolidBrush bandBrush = new SolidBrush(Color.FromArgb(197, 242, 196)))
+                    e.Graphics.FillRectangle(bandBrush, rec4);
                 e.Graphics.DrawString(@"T790M", //Header column name
                     resultsDataGridView.ColumnHeadersDefaultCellStyle.Font,
-                    new SolidBrush(resultsDataGridView.ColumnHeadersDefaultCellStyle.ForeColor),
+                    textBrush,
                     rec4, strFormat);
+                textBrush.Dispose();
             }
         }
 

@@ -66,10 +66,14 @@ namespace BelreTro
             // OK.
             button1.DialogResult = DialogResult.OK;
 
-            // The collections are static and shared by every instance. Families[0] below requires
-            // these files to exist under Resources next to the executable.
-            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-Regular.ttf");
-            semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-SemiBold.ttf");
+            // The collections are static and shared by every instance, so the first form adds the
+            // files and later ones reuse them. Families[0] below requires these files to exist
+            // under Resources next to the executable.
+            if (normalFont.Families.Length == 0)
+            {
+                normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-Regular.ttf");
+                semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-SemiBold.ttf");
+            }
 
             label1.Font = new System.Drawing.Font(semiboldFont.Families[0], 10);
 
