@@ -1090,7 +1090,9 @@ namespace BelreTro
                     if (cellbounds2.X + cellbounds2.Width > dgvRightCoord1) dgvRightCoord1 = cellbounds2.X + cellbounds2.Width;
                 }
                 int columnWidth1 = dgvRightCoord1 - filedWith1 - 1;
-                int textWidth1 = TextRenderer.MeasureText(@"Контроль", new Font(semiboldFont.Families[0], 10)).Width;
+                int textWidth1;
+                using (Font bandFont = new Font(semiboldFont.Families[0], 10))
+                    textWidth1 = TextRenderer.MeasureText(@"Контроль", bandFont).Width;
                 // The control band is widened leftward from its right edge when its visible
                 // columns are narrower than the word itself, so the label always fits.
                 if (columnWidth1 < textWidth1)
